@@ -582,14 +582,14 @@ public class GunSeletion : MonoBehaviour
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         int Purchasecash = PlayerPrefs.GetInt("Totalcash");
-        int Purchasecoin1 = PlayerPrefs.GetInt("Totalcoin");
+        int Purchasecoin1 = PlayerPrefs.GetInt("TotalCoin");
 
         // With zero or negative cash nothing changes and the cash panel opens instead.
         if (Purchasecash > 0)
         {
             Purchasecash = Purchasecash * 4;
             Purchasecoin1 = Purchasecoin1 + Purchasecash;
-            PlayerPrefs.SetInt("Totalcoin", Purchasecoin1);
+            PlayerPrefs.SetInt("TotalCoin", Purchasecoin1);
             Purchasecash = 0;
             PlayerPrefs.SetInt("Totalcash", Purchasecash);
 
@@ -606,13 +606,13 @@ public class GunSeletion : MonoBehaviour
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         int Purchasecash = PlayerPrefs.GetInt("Totalgold");
-        int Purchasecoin1 = PlayerPrefs.GetInt("Totalcoin");
+        int Purchasecoin1 = PlayerPrefs.GetInt("TotalCoin");
 
         if (Purchasecash > 0)
         {
             Purchasecash = Purchasecash * 20;
             Purchasecoin1 = Purchasecoin1 + Purchasecash;
-            PlayerPrefs.SetInt("Totalcoin", Purchasecoin1);
+            PlayerPrefs.SetInt("TotalCoin", Purchasecoin1);
             Purchasecash = 0;
             PlayerPrefs.SetInt("Totalgold", Purchasecash);
 
