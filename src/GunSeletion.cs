@@ -238,6 +238,7 @@ public class GunSeletion : MonoBehaviour
 	Lock.SetActive(false);
 	Gunprize.SetActive(false);
 	Coinprize.SetActive(false);
+	CashPrize.SetActive(false);
 	}	
 	// HMG PANEL END
     }
