@@ -113,7 +113,7 @@ public class GunSeletionTests
     {
         var host = new Host("GunSeletion");
         host.Do("BackbuyCoin");
-        Assert.Empty(new[] { "BuyCoinPanel", "BuyCashPanel", "BuyGoldPanel", "Pleasebuy" }.Where(host.Shown));
+        Assert.DoesNotContain(new[] { "BuyCoinPanel", "BuyCashPanel", "BuyGoldPanel", "Pleasebuy" }, host.Shown);
         host.Do(button);
         Assert.True(host.Shown(panel));
         Assert.False(host.Shown("UnabletoBuyPanel"));
