@@ -34,7 +34,6 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             var component = (Component)Activator.CreateInstance(componentType);
-            component.gameObject = this;
             components.Add(component);
             return component;
         }
@@ -47,6 +46,5 @@ namespace UnityEngine
 
     public class Component
     {
-        public GameObject gameObject { get; internal set; }
     }
 }
