@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -31,8 +32,8 @@ public class Host
             else if (field.FieldType == typeof(GameObject))
                 field.SetValue(Script, new GameObject(field.Name));
         }
-        foreach (var pair in savedGame)
-            PlayerPrefs.SetInt(pair.Split('=')[0], int.Parse(pair.Split('=')[1]));
+        foreach (var pair in savedGame.Select(p => p.Split('=')))
+            PlayerPrefs.SetInt(pair[0], int.Parse(pair[1]));
         Call("Start");
         Frame();
     }

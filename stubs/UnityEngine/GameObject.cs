@@ -17,7 +17,7 @@ namespace UnityEngine
             scene.Add(this);
         }
 
-        public string name { get; set; }
+        public string name { get; }
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf;
 
