@@ -58,7 +58,7 @@ public class GunSeletion : MonoBehaviour
         // either of them throws, Instance stays unset.
         instance = this;
         counter = 1;
-        anmatn = false;
+        animatePanel = false;
         m4bool = false;
         m5bool = false;
         ak47bool = false;
@@ -386,7 +386,7 @@ public class GunSeletion : MonoBehaviour
     /// </summary>
     public void Buyguns()
     {
-        anmatn = true;
+        animatePanel = true;
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         // The != 1 guard stops a second charge for a gun that is already owned.
         if (PluserPanel.activeInHierarchy && PlayerPrefs.GetInt("Pls") != 1)
@@ -545,7 +545,7 @@ public class GunSeletion : MonoBehaviour
     ////////// all the buying options for guns with coin,cash and gold//////
     public void buyCoin()
     { 
-	anmatn = true;
+	animatePanel = true;
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         BuyCoinPanel.SetActive(true);
         UnabletoBuyPanel.SetActive(false);
@@ -561,7 +561,7 @@ public class GunSeletion : MonoBehaviour
 
     public void buyGold()
     {
-        anmatn = true;
+        animatePanel = true;
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         BuyGoldPanel.SetActive(true);
         UnabletoBuyPanel.SetActive(false);
@@ -571,7 +571,7 @@ public class GunSeletion : MonoBehaviour
 
     public void BackbuyCoin()
     {
-        anmatn = false;
+        animatePanel = false;
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         BuyCoinPanel.SetActive(false);
         BuyGoldPanel.SetActive(false);
@@ -626,17 +626,17 @@ public class GunSeletion : MonoBehaviour
 
     }
 
-    bool anmatn;
+    bool animatePanel;
 
     public void Converter()
     {
-        anmatn = true;//// this bool is for enabling and disabling small panel animation//
+        animatePanel = true;//// this bool is for enabling and disabling small panel animation//
 
     }
 
     public void Converterback()
     {
-        anmatn = false;
+        animatePanel = false;
 
     }
 
