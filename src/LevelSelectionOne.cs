@@ -197,7 +197,7 @@ public class LevelSelectionOne : MonoBehaviour {
 	IEnumerator gameplay(){
 		yield return new WaitForSeconds (2f);
 
-        AsyncOperation asyncLoad = SceneManager.LoadSceneAsync("corridors");
+        SceneManager.LoadSceneAsync("corridors");
     }
 
 
