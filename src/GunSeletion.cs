@@ -391,11 +391,9 @@ public class GunSeletion : MonoBehaviour
         // The != 1 guard stops a second charge for a gun that is already owned.
         if (PluserPanel.activeInHierarchy && PlayerPrefs.GetInt("Pls") != 1)
         {
-            int Purchasecoin = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 3000)
             {
-                Purchasecoin = Purchasecoin - 3000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 3000);
 
                 PlayerPrefs.SetInt("Pls", 1);
                 // Starts the two-second success message by its name string, so renaming the wait
@@ -412,11 +410,9 @@ public class GunSeletion : MonoBehaviour
         else if (Suggerpanel.activeInHierarchy && PlayerPrefs.GetInt("Sug") != 1)
         {
 
-            int Purchasecoin1 = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 10000)
             {
-                Purchasecoin1 = Purchasecoin1 - 10000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin1);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 10000);
                 PlayerPrefs.SetInt("Sug", 1);
                 StartCoroutine("wait");
             }
@@ -429,11 +425,9 @@ public class GunSeletion : MonoBehaviour
         else if ( SniperRifelpanel.activeInHierarchy && PlayerPrefs.GetInt("Sgun") != 1)
         {
 
-            int Purchasecoin2 = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 8000)
             {
-                Purchasecoin2 = Purchasecoin2 - 8000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin2);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 8000);
 
                 PlayerPrefs.SetInt("Sgun", 1);
                 StartCoroutine("wait");
@@ -448,11 +442,9 @@ public class GunSeletion : MonoBehaviour
         else if (AmriflePanel.activeInHierarchy && PlayerPrefs.GetInt("Amr") != 1)
         {
 
-            int Purchasecoin4 = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 6000)
             {
-                Purchasecoin4 = Purchasecoin4 - 6000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin4);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 6000);
 
                 PlayerPrefs.SetInt("Amr", 1);
                 StartCoroutine("wait");
@@ -467,11 +459,9 @@ public class GunSeletion : MonoBehaviour
         else if (FlamerPanel.activeInHierarchy && PlayerPrefs.GetInt("Flm") != 1)
         {
 
-            int Purchasecoin5 = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 5000)
             {
-                Purchasecoin5 = Purchasecoin5 - 5000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin5);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 5000);
 
                 PlayerPrefs.SetInt("Flm", 1);
                 StartCoroutine("wait");
@@ -485,11 +475,9 @@ public class GunSeletion : MonoBehaviour
         else if (RPGpanel.activeInHierarchy && PlayerPrefs.GetInt("Rpg") != 1)
         {
 
-            int Purchasecoin7 = PlayerPrefs.GetInt("TotalCoin");
             if (PlayerPrefs.GetInt("TotalCoin") >= 12000)
             {
-                Purchasecoin7 = Purchasecoin7 - 12000;
-                PlayerPrefs.SetInt("TotalCoin", Purchasecoin7);
+                PlayerPrefs.SetInt("TotalCoin", PlayerPrefs.GetInt("TotalCoin") - 12000);
 
                 PlayerPrefs.SetInt("Rpg", 1);
                 StartCoroutine("wait");
@@ -583,16 +571,15 @@ public class GunSeletion : MonoBehaviour
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
         int Purchasecash = PlayerPrefs.GetInt("Totalcash");
-        int Purchasecoin1 = PlayerPrefs.GetInt("TotalCoin");
+        int Purchasecoin = PlayerPrefs.GetInt("TotalCoin");
 
         // With zero or negative cash nothing changes and the cash panel opens instead.
         if (Purchasecash > 0)
         {
             Purchasecash = Purchasecash * 4;
-            Purchasecoin1 = Purchasecoin1 + Purchasecash;
-            PlayerPrefs.SetInt("TotalCoin", Purchasecoin1);
-            Purchasecash = 0;
-            PlayerPrefs.SetInt("Totalcash", Purchasecash);
+            Purchasecoin = Purchasecoin + Purchasecash;
+            PlayerPrefs.SetInt("TotalCoin", Purchasecoin);
+            PlayerPrefs.SetInt("Totalcash", 0);
 
 
         }
@@ -606,16 +593,15 @@ public class GunSeletion : MonoBehaviour
     public void GoldToCoin()
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(Click);
-        int Purchasecash = PlayerPrefs.GetInt("Totalgold");
-        int Purchasecoin1 = PlayerPrefs.GetInt("TotalCoin");
+        int Purchasegold = PlayerPrefs.GetInt("Totalgold");
+        int Purchasecoin = PlayerPrefs.GetInt("TotalCoin");
 
-        if (Purchasecash > 0)
+        if (Purchasegold > 0)
         {
-            Purchasecash = Purchasecash * 20;
-            Purchasecoin1 = Purchasecoin1 + Purchasecash;
-            PlayerPrefs.SetInt("TotalCoin", Purchasecoin1);
-            Purchasecash = 0;
-            PlayerPrefs.SetInt("Totalgold", Purchasecash);
+            Purchasegold = Purchasegold * 20;
+            Purchasecoin = Purchasecoin + Purchasegold;
+            PlayerPrefs.SetInt("TotalCoin", Purchasecoin);
+            PlayerPrefs.SetInt("Totalgold", 0);
 
         }
         else
